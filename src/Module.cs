@@ -1,0 +1,343 @@
+using System;
+using System.Runtime.InteropServices;
+using kikoerukun;
+unsafe partial class Module {
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern void* @new(uint size);
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern void delete(void* pointer);
+  [DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern void Sleep(uint milliseconds);
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern sbyte* strcat(sbyte* destination, sbyte* source);
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern int rand();
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern int time(int* timer);
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern void srand(uint seed);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutOpen(HMIDIOUT__** handle, uint deviceId, uint callback, uint instance, uint flags);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutClose(HMIDIOUT__* handle);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutUnprepareHeader(HMIDIOUT__* handle, midihdr_tag* header, uint headerSize);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutLongMsg(HMIDIOUT__* handle, midihdr_tag* header, uint headerSize);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutPrepareHeader(HMIDIOUT__* handle, midihdr_tag* header, uint headerSize);
+  [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern void* memset(void* destination, int value, uint count);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint midiOutShortMsg(HMIDIOUT__* handle, uint message);
+  [DllImport("WINMM.DLL", CallingConvention=CallingConvention.Winapi, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint mciSendStringA(sbyte* command, sbyte* returnString, uint returnLength, HWND__* callbackWindow);
+  [DllImport("kikoerukun.exe", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
+  public static extern uint _WinMainCRTStartup();
+  /// <summary>
+  /// Answers holds 1000 int slots at offsets 0..3996 and one read/write cursor at offset 4000. A
+  /// new list starts empty.
+  /// </summary>
+  [System.Runtime.CompilerServices.SpecialName]
+  public static Answers* Answers_Construct(Answers* e){
+    Answers_Clear(e);
+    return e;
+  }
+  public static void Answers_Destruct(Answers* e){
+  }
+  /// <summary>
+  /// Zeroes all 1000 slots and also the cursor, so a cleared list reads back zeros.
+  /// </summary>
+  public static void Answers_Clear(Answers* e){
+    int i = 0;
+    while (i < 1000) {
+      *(int*)((nint)e + i*4) = 0;
+      i+=1;
+    }
+    *(int*)((nint)e + 4000) = 0;
+  }
+  /// <summary>
+  /// Stores at the cursor, then advances it. Keep the total under 1000, because slot 1000 is the
+  /// cursor itself.
+  /// </summary>
+  public static void Answers_Add(Answers* e, int answer){
+    *(int*)((nint)e + *(int*)((nint)e + 4000)*4) = answer;
+    *(int*)((nint)e + 4000) = *(int*)((nint)e + 4000) + 1;
+  }
+  /// <summary>
+  /// Add and Next share one cursor, so call Answers_Rewind after adding and before reading the
+  /// answers back in order.
+  /// </summary>
+  public static int Answers_Next(Answers* e){
+    int i = *(int*)((nint)e + 4000);
+    *(int*)((nint)e + 4000) = *(int*)((nint)e + 4000) + 1;
+    int value = *(int*)((nint)e + i*4);
+    return value;
+  }
+  public static void Answers_Rewind(Answers* e){
+    *(int*)((nint)e + 4000) = 0;
+  }
+  
+  public static int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow) {    
+    // 各スレッドをＳＴＡにするおまじない。
+    System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;  
+    System.Windows.Forms.Application.Run(new kikoerukun.Form1());
+    // Application.Run blocks until the main form closes. The exit code is always 0.
+    int i = 0;
+    return i;
+  }
+  /// <summary>
+  /// Randomize fills 1000 ints from offset 4. Offset 4004, just past them, starts at 0.
+  /// </summary>
+  [System.Runtime.CompilerServices.SpecialName]
+  public static MidiChord* MidiChord_Construct(MidiChord* e){
+    MidiChord_Randomize(e);
+    MidiChord_Reset(e);
+    *(int*)((nint)e + 4004) = 0;
+    return e;
+  }
+  public static void MidiChord_Destruct(MidiChord* e){
+  }
+  /// <summary>
+  /// Seeds from time() in whole seconds, so objects built within the same second get identical
+  /// pools. Values are rand() % 121, i.e. 0..120. Offset 0 holds the MidiChord_SetFlag byte.
+  /// </summary>
+  public static void MidiChord_Randomize(MidiChord* e){
+    int i = 0;
+    srand((uint)time(null));
+    while (i < 1000) {
+      *(int*)((nint)e + 4 + i*4) = rand() % 121;
+      i+=1;
+    }
+  }
+  /// <summary>
+  /// Clears chord type (4008) and note count (4012), turns off all 14 type flags at 4016..4029,
+  /// then turns types 0 and 1 back on. Finally rewinds the note cursor at 4056.
+  /// </summary>
+  public static void MidiChord_Reset(MidiChord* e){
+    int i = 0;
+    *(int*)((nint)e + 4008) = 0;
+    *(int*)((nint)e + 4012) = 0;
+    while (i < 14) {
+      *(sbyte*)((nint)e + 4016 + i) = 0;
+      i+=1;
+    }
+    *(sbyte*)((nint)e + 4016) = 1;
+    *(sbyte*)((nint)e + 4017) = 1;
+    *(int*)((nint)e + 4056) = 0;
+  }
+  public static void MidiChord_SetFlag(MidiChord* e, [MarshalAs(UnmanagedType.U1)] bool flag){
+    *(bool*)e = flag;
+  }
+  /// <summary>
+  /// index picks one of the 14 flags from 4016 and is not range-checked, so keep it within 0..13.
+  /// </summary>
+  public static void MidiChord_EnableType(MidiChord* e, int index, [MarshalAs(UnmanagedType.U1)] bool enabled){
+    *(bool*)((nint)e + 4016 + index) = enabled;
+  }
+  public static int MidiChord_GetNoteCount(MidiChord* e){
+    int i = *(int*)((nint)e + 4012);
+    return i;
+  }
+  public static int MidiChord_GetChordType(MidiChord* e){
+    int i = *(int*)((nint)e + 4008);
+    return i;
+  }
+  public static void MidiChord_RewindNotes(MidiChord* e){
+    *(int*)((nint)e + 4056) = 0;
+  }
+  /// <summary>
+  /// Notes occupy six int slots from 4032 to 4055, right before the cursor at 4056. Read at most
+  /// six per rewind.
+  /// </summary>
+  public static int MidiChord_NextNote(MidiChord* e){
+    int i = *(int*)((nint)e + 4032 + *(int*)((nint)e + 4056)*4);
+    *(int*)((nint)e + 4056) = *(int*)((nint)e + 4056) + 1;
+    int value = i;
+    return value;
+  }
+  [System.Runtime.CompilerServices.SpecialName]
+  public static MidiSound* MidiSound_Construct(MidiSound* e){
+    *(int*)((nint)e + 80) = 0;
+    *(int*)((nint)e + 84) = 0;
+    *(sbyte*)((nint)e + 100) = 0;
+    return e;
+  }
+  public static void MidiSound_Destruct(MidiSound* e){
+    MidiSound_Close(e);
+  }
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static bool MidiSound_Open(MidiSound* e){
+    *(int*)((nint)e + 96) = (int)midiOutOpen((HMIDIOUT__**)((nint)e + 80), uint.MaxValue, 0, 0, 0);
+    fp(e);
+    MidiSound_SetDefaults(e);
+    bool i = true;
+    return i;
+  }
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static bool MidiSound_Close(MidiSound* e){
+    midiOutClose((HMIDIOUT__*)*(int*)((nint)e + 80));
+    bool i = true;
+    return i;
+  }
+  /// <summary>
+  /// Sets program 0, note 69 (A above middle C), velocity 100 and channel 0.
+  /// </summary>
+  public static void MidiSound_SetDefaults(MidiSound* e){
+    *(sbyte*)((nint)e + 101) = 0;
+    *(sbyte*)((nint)e + 102) = 69;
+    *(sbyte*)((nint)e + 103) = 100;
+    *(sbyte*)((nint)e + 104) = 0;
+  }
+  /// <summary>
+  /// Sends a program change (0xC0|channel), then a note-on (0x90|channel). A short message packs
+  /// status in bits 0-7, data1 in 8-15 and data2 in 16-23. For example, note 69 at velocity 100 on
+  /// channel 0 gives 0x644590.
+  /// </summary>
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static bool MidiSound_Play(MidiSound* e, int duration){
+    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 192);
+    *(byte*)((nint)e + 89) = *(byte*)((nint)e + 101);
+    *(sbyte*)((nint)e + 90) = 0;
+    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 144);
+    *(byte*)((nint)e + 89) = *(byte*)((nint)e + 102);
+    *(byte*)((nint)e + 90) = *(byte*)((nint)e + 103);
+    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+    // With duration 0 or less the note keeps sounding after return; MidiSound_AllNotesOff stops
+    // it. Otherwise Sleep blocks the calling thread for the whole duration.
+    if (duration > 0) {
+      Sleep((uint)duration);
+      *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 128);
+      *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
+      // The note-off reuses the note and velocity bytes left at 89 and 90 by the note-on, so it
+      // releases the same key.
+      midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+    }
+    bool i = true;
+    return i;
+  }
+  /// <summary>
+  /// Controller 123 is All Notes Off. It reaches only the channel currently set.
+  /// </summary>
+  public static void MidiSound_AllNotesOff(MidiSound* e){
+    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 176);
+    *(sbyte*)((nint)e + 89) = 123;
+    *(sbyte*)((nint)e + 90) = 0;
+    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+  }
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static bool MidiSound_PlayA(MidiSound* e, int duration){
+    *(sbyte*)((nint)e + 102) = 69;
+    MidiSound_Play(e, duration);
+    bool i = true;
+    return i;
+  }
+  public static void MidiSound_SetProgram(MidiSound* e, byte program){
+    *(byte*)((nint)e + 101) = program;
+  }
+  public static void MidiSound_SetNote(MidiSound* e, byte note){
+    *(byte*)((nint)e + 102) = note;
+  }
+  public static void MidiSound_SetVelocity(MidiSound* e, byte velocity){
+    *(byte*)((nint)e + 103) = velocity;
+  }
+  /// <summary>
+  /// The channel is OR'd into the status byte's low nibble. Keep it within 0..15, or the status
+  /// itself changes.
+  /// </summary>
+  public static void MidiSound_SetChannel(MidiSound* e, byte channel){
+    *(byte*)((nint)e + 104) = channel;
+  }
+  public static int MidiSound_GetInfo(MidiSound* e)
+  {
+    int i = *(int*)((nint)e + 8);
+    return i;
+  }
+  [System.Runtime.CompilerServices.SpecialName]
+  public static MusicScale* MusicScale_Construct(MusicScale* e){
+    *(int*)((nint)e + 4000) = 0;
+    MusicScale_Randomize(e);
+    return e;
+  }
+  public static void MusicScale_Destruct(MusicScale* e){
+  }
+  /// <summary>
+  /// Rewind copies the key into byte 4012, and Reset then zeroes that byte, so these two steps must
+  /// stay in this order.
+  /// </summary>
+  public static void MusicScale_Reset(MusicScale* e){
+    MusicScale_Rewind(e);
+    *(sbyte*)((nint)e + 4012) = 0;
+  }
+  public static void MusicScale_Rewind(MusicScale* e){
+    *(int*)((nint)e + 4016) = 0;
+    *(sbyte*)((nint)e + 4012) = (sbyte)(*(int*)((nint)e + 4004));
+  }
+  /// <summary>
+  /// Uses the same time-based seeding as MidiChord_Randomize. Values are rand() % 48, i.e. 0..47,
+  /// filling offsets 0..3996 below the field at 4000.
+  /// </summary>
+  public static void MusicScale_Randomize(MusicScale* e){
+    int i = 0;
+    srand((uint)time(null));
+    while (i < 1000) {
+      *(int*)((nint)e + i*4) = rand() % 48;
+      i+=1;
+    }
+  }
+  public static int MusicScale_GetKey(MusicScale* e){
+    int i = *(int*)((nint)e + 4004);
+    return i;
+  }
+  public static int MusicScale_GetScaleType(MusicScale* e){
+    int i = *(int*)((nint)e + 4008);
+    return i;
+  }
+  /// <summary>
+  /// The default range is MIDI notes 60 (middle C) to 79. Offset 372 is zeroed after the call, so a
+  /// new object has no mark.
+  /// </summary>
+  [System.Runtime.CompilerServices.SpecialName]
+  public static SingleNote* SingleNote_Construct(SingleNote* e){
+    *(int*)((nint)e) = 60;
+    *(int*)((nint)e + 4) = 79;
+    *(sbyte*)((nint)e + 376) = 0;
+    go(e);
+    *(int*)((nint)e + 372) = 0;
+    return e;
+  }
+  public static void SingleNote_Destruct(SingleNote* e){
+  }
+  /// <summary>
+  /// The flag is stored inverted at offset 376.
+  /// </summary>
+  public static void SingleNote_SetRange(SingleNote* e, int lowest, int highest, [MarshalAs(UnmanagedType.U1)] bool flag){
+    *(int*)((nint)e) = lowest;
+    *(int*)((nint)e + 4) = highest;
+    *(bool*)((nint)e + 376) = !flag;
+  }
+  /// <summary>
+  /// Decrements the count at 368 before reading, so the top slot is count-1. The slots run from
+  /// offset 8 up to 368, which is 90 ints. Do not pop when the count is 0.
+  /// </summary>
+  public static int SingleNote_Pop(SingleNote* e){
+    *(int*)((nint)e + 368) = *(int*)((nint)e + 368) - 1;
+    int i = *(int*)((nint)e + 8 + *(int*)((nint)e + 368)*4);
+    return i;
+  }
+  public static void SingleNote_Mark(SingleNote* e){
+    *(int*)((nint)e + 372) = *(int*)((nint)e + 368);
+  }
+  /// <summary>
+  /// A mark of 0 counts as no mark, so Restore never sets the count back to 0.
+  /// </summary>
+  public static void SingleNote_Restore(SingleNote* e){
+    if (*(int*)((nint)e + 372) != 0) {
+      *(int*)((nint)e + 368) = *(int*)((nint)e + 372);
+    }
+  }
+}
