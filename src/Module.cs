@@ -78,6 +78,24 @@ unsafe partial class Module {
     *(int*)((nint)e + 4000) = 0;
   }
   
+  /// <summary>
+  /// The start. Mono refuses to set the apartment of a running thread, even to the STA that
+  /// [STAThread] has already given it, as WinMain's first line does; so the thread is shown as
+  /// unstarted for that line, and as running again once the message loop idles.
+  /// </summary>
+  [STAThread]
+  public static void Main(){
+    object thread = typeof(System.Threading.Thread).GetField("internal_thread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(System.Threading.Thread.CurrentThread);
+    System.Reflection.FieldInfo state = thread.GetType().GetField("state", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+    state.SetValue(thread, (System.Threading.ThreadState)state.GetValue(thread) | System.Threading.ThreadState.Unstarted);
+    EventHandler running = null;
+    running = (sender, args) => {
+      state.SetValue(thread, (System.Threading.ThreadState)state.GetValue(thread) & ~System.Threading.ThreadState.Unstarted);
+      System.Windows.Forms.Application.Idle -= running;
+    };
+    System.Windows.Forms.Application.Idle += running;
+    WinMain(null, null, null, 1);
+  }
   public static int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow) {    
     // 各スレッドをＳＴＡにするおまじない。
     System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;  
@@ -143,6 +161,13 @@ unsafe partial class Module {
     int i = *(int*)((nint)e + 4008);
     return i;
   }
+  /// <summary>
+  /// The root is the first of the notes at 4032.
+  /// </summary>
+  public static int MidiChord_GetRoot(MidiChord* e){
+    int i = *(int*)((nint)e + 4032);
+    return i;
+  }
   public static void MidiChord_RewindNotes(MidiChord* e){
     *(int*)((nint)e + 4056) = 0;
   }
@@ -155,6 +180,49 @@ unsafe partial class Module {
     *(int*)((nint)e + 4056) = *(int*)((nint)e + 4056) + 1;
     int value = i;
     return value;
+  }
+  /// <summary>
+  /// Notes above the root for chord types 0..13, in comboBoxChordType's order.
+  /// </summary>
+  static readonly int[][] MidiChord_Intervals = {
+    new[]{0, 4, 7}, new[]{0, 3, 7}, new[]{0, 4, 7, 10}, new[]{0, 4, 7, 11}, new[]{0, 3, 7, 10},
+    new[]{0, 3, 7, 11}, new[]{0, 4, 7, 9}, new[]{0, 3, 7, 9}, new[]{0, 4, 7, 9, 14},
+    new[]{0, 3, 7, 9, 14}, new[]{0, 5, 7}, new[]{0, 5, 7, 10}, new[]{0, 3, 6, 9}, new[]{0, 4, 8}};
+  /// <summary>
+  /// Draws pool values from the cursor at 4004 (at 1000 the pool is randomized again and the
+  /// cursor restarts at 0): value % 14 until that type's flag is on, then values until one lies
+  /// in 48..71 and, when byte 0 is false, is a white key. Writes type, count and notes, with 128
+  /// after the last note, and rewinds the notes.
+  /// </summary>
+  public static void MidiChord_Make(MidiChord* e){
+    int value = 0;
+    do {
+      if (*(int*)((nint)e + 4004) == 1000) {
+        MidiChord_Randomize(e);
+        *(int*)((nint)e + 4004) = 0;
+      }
+      value = *(int*)((nint)e + 4 + *(int*)((nint)e + 4004)*4) % 14;
+      *(int*)((nint)e + 4004) = *(int*)((nint)e + 4004) + 1;
+    } while (!*(bool*)((nint)e + 4016 + value));
+    *(int*)((nint)e + 4008) = value;
+    do {
+      if (*(int*)((nint)e + 4004) == 1000) {
+        MidiChord_Randomize(e);
+        *(int*)((nint)e + 4004) = 0;
+      }
+      value = *(int*)((nint)e + 4 + *(int*)((nint)e + 4004)*4);
+      *(int*)((nint)e + 4004) = *(int*)((nint)e + 4004) + 1;
+      // 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
+    } while (value < 48 || value > 71 || !*(bool*)e && (0x54A >> value % 12 & 1) != 0);
+    int[] intervals = MidiChord_Intervals[*(int*)((nint)e + 4008)];
+    int i = 0;
+    while (i < intervals.Length) {
+      *(int*)((nint)e + 4032 + i*4) = value + intervals[i];
+      i+=1;
+    }
+    *(int*)((nint)e + 4032 + i*4) = 128;
+    *(int*)((nint)e + 4012) = i;
+    *(int*)((nint)e + 4056) = 0;
   }
   [System.Runtime.CompilerServices.SpecialName]
   public static MidiSound* MidiSound_Construct(MidiSound* e){
@@ -169,7 +237,7 @@ unsafe partial class Module {
   [return: MarshalAs(UnmanagedType.U1)]
   public static bool MidiSound_Open(MidiSound* e){
     *(int*)((nint)e + 96) = (int)midiOutOpen((HMIDIOUT__**)((nint)e + 80), uint.MaxValue, 0, 0, 0);
-    fp(e);
+    MidiSound_GMReset(e);
     MidiSound_SetDefaults(e);
     bool i = true;
     return i;
@@ -179,6 +247,27 @@ unsafe partial class Module {
     midiOutClose((HMIDIOUT__*)*(int*)((nint)e + 80));
     bool i = true;
     return i;
+  }
+  /// <summary>
+  /// Sends the GM System On SysEx (F0 7E 7F 09 01 F7) as a long message. Header and data come
+  /// from @new and go back through delete.
+  /// </summary>
+  public static void MidiSound_GMReset(MidiSound* e){
+    midihdr_tag* header = (midihdr_tag*)@new((uint)sizeof(midihdr_tag));
+    byte* data = (byte*)@new(6);
+    data[0] = 0xF0;
+    data[1] = 0x7E;
+    data[2] = 0x7F;
+    data[3] = 0x09;
+    data[4] = 0x01;
+    data[5] = 0xF7;
+    header->lpData = (sbyte*)data;
+    header->dwBufferLength = 6;
+    midiOutPrepareHeader((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
+    midiOutLongMsg((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
+    midiOutUnprepareHeader((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
+    delete(data);
+    delete(header);
   }
   /// <summary>
   /// Sets program 0, note 69 (A above middle C), velocity 100 and channel 0.
@@ -252,6 +341,33 @@ unsafe partial class Module {
   public static void MidiSound_SetChannel(MidiSound* e, byte channel){
     *(byte*)((nint)e + 104) = channel;
   }
+  /// <summary>
+  /// mode 0 picks a new rhythm, 1 a new melody (n = rand() % 3 + 1, kept at offset 8), 2 and 3
+  /// replay that rhythm or melody. Plays risum/n.mid or melody/n.mid beside the program through
+  /// MCI and returns false when the file does not open.
+  /// </summary>
+  [return: MarshalAs(UnmanagedType.U1)]
+  public static bool MidiSound_PlayFile(MidiSound* e, int mode){
+    if (mode < 2) {
+      *(int*)((nint)e + 8) = rand() % 3 + 1;
+    }
+    string alias = mode % 2 == 0 ? "risum" : "melody";
+    string path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Module).Assembly.Location), alias, *(int*)((nint)e + 8) + ".mid");
+    string[] commands = {"open \"" + path + "\" type sequencer alias " + alias, "play " + alias + " wait", "close " + alias};
+    int i = 0;
+    while (i < 3) {
+      byte[] text = System.Text.Encoding.Default.GetBytes(commands[i] + "\0");
+      sbyte* command = (sbyte*)@new((uint)text.Length);
+      Marshal.Copy(text, 0, (IntPtr)command, text.Length);
+      uint error = mciSendStringA(command, null, 0, null);
+      delete(command);
+      if (i == 0 && error != 0) {
+        return false;
+      }
+      i+=1;
+    }
+    return true;
+  }
   public static int MidiSound_GetInfo(MidiSound* e)
   {
     int i = *(int*)((nint)e + 8);
@@ -298,6 +414,51 @@ unsafe partial class Module {
     return i;
   }
   /// <summary>
+  /// Semitone steps of scale types 0..12; each adds up to the octave.
+  /// </summary>
+  static readonly int[][] MusicScale_Steps = {
+    new[]{2, 2, 1, 2, 2, 2, 1}, new[]{2, 1, 2, 2, 1, 2, 2}, new[]{2, 1, 2, 2, 1, 3, 1},
+    new[]{2, 1, 2, 2, 2, 2, 1}, new[]{2, 1, 2, 2, 2, 1, 2}, new[]{1, 2, 2, 2, 1, 2, 2},
+    new[]{2, 2, 2, 1, 2, 2, 1}, new[]{2, 2, 1, 2, 2, 1, 2}, new[]{1, 2, 2, 1, 2, 2, 2},
+    new[]{3, 2, 2, 3, 2}, new[]{1, 4, 2, 1, 4}, new[]{2, 3, 2, 2, 3}, new[]{4, 1, 2, 4, 1}};
+  /// <summary>
+  /// Takes two pool values from the cursor at 4000 (at 1000 the pool is randomized again and the
+  /// cursor restarts at 0): key (4004) = 36 + the first; scale type (4008) from the second within
+  /// the setting's types (0: 0-3, 1: 0-8, 2: 9-12, 3: 0-12). Then rewinds.
+  /// </summary>
+  public static void MusicScale_Make(MusicScale* e, int setting){
+    int i = 0;
+    while (i < 2) {
+      if (*(int*)((nint)e + 4000) == 1000) {
+        MusicScale_Randomize(e);
+        *(int*)((nint)e + 4000) = 0;
+      }
+      *(int*)((nint)e + 4004 + i*4) = *(int*)((nint)e + *(int*)((nint)e + 4000)*4);
+      *(int*)((nint)e + 4000) = *(int*)((nint)e + 4000) + 1;
+      i+=1;
+    }
+    *(int*)((nint)e + 4004) = 36 + *(int*)((nint)e + 4004);
+    *(int*)((nint)e + 4008) = (setting == 2 ? 9 : 0) + *(int*)((nint)e + 4008) % (setting == 1 ? 9 : setting == 3 ? 13 : 4);
+    MusicScale_Rewind(e);
+  }
+  /// <summary>
+  /// Returns the note at 4012 and steps it up by the type's next interval (step index at 4016):
+  /// the key first, the key + 12 last, then 128 on every later call.
+  /// </summary>
+  public static int MusicScale_NextNote(MusicScale* e){
+    int[] steps = MusicScale_Steps[*(int*)((nint)e + 4008)];
+    int i = *(int*)((nint)e + 4016);
+    if (i > steps.Length) {
+      return 128;
+    }
+    int value = *(sbyte*)((nint)e + 4012);
+    if (i < steps.Length) {
+      *(sbyte*)((nint)e + 4012) = (sbyte)(value + steps[i]);
+    }
+    *(int*)((nint)e + 4016) = i + 1;
+    return value;
+  }
+  /// <summary>
   /// The default range is MIDI notes 60 (middle C) to 79. Offset 372 is zeroed after the call, so a
   /// new object has no mark.
   /// </summary>
@@ -306,7 +467,7 @@ unsafe partial class Module {
     *(int*)((nint)e) = 60;
     *(int*)((nint)e + 4) = 79;
     *(sbyte*)((nint)e + 376) = 0;
-    go(e);
+    SingleNote_Fill(e);
     *(int*)((nint)e + 372) = 0;
     return e;
   }
@@ -319,6 +480,22 @@ unsafe partial class Module {
     *(int*)((nint)e) = lowest;
     *(int*)((nint)e + 4) = highest;
     *(bool*)((nint)e + 376) = !flag;
+  }
+  /// <summary>
+  /// Fills the 90 slots from offset 8 with rand() notes from lowest (0) to highest (4), both
+  /// included, skipping black keys while byte 376 is false, and sets the count at 368 to 90.
+  /// </summary>
+  public static void SingleNote_Fill(SingleNote* e){
+    int i = 0;
+    while (i < 90) {
+      int value = *(int*)((nint)e) + rand() % (*(int*)((nint)e + 4) - *(int*)((nint)e) + 1);
+      // 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
+      if (*(bool*)((nint)e + 376) || (0x54A >> value % 12 & 1) == 0) {
+        *(int*)((nint)e + 8 + i*4) = value;
+        i+=1;
+      }
+    }
+    *(int*)((nint)e + 368) = 90;
   }
   /// <summary>
   /// Decrements the count at 368 before reading, so the top slot is count-1. The slots run from

@@ -156,6 +156,15 @@ private System.Windows.Forms.Label label30;
 			//
 			// Required for Windows Form Designer support
 			//
+			unsafe
+			{
+				answers = Module.Answers_Construct((Answers*)Module.@new(4004));
+				midiChord = Module.MidiChord_Construct((MidiChord*)Module.@new(4060));
+				musicScale = Module.MusicScale_Construct((MusicScale*)Module.@new(4020));
+				midi = Module.MidiSound_Construct((MidiSound*)Module.@new(108));
+				singleNote = Module.SingleNote_Construct((SingleNote*)Module.@new(380));
+			}
+			score = new Score();
 			InitializeComponent();
 		}
 
@@ -210,7 +219,7 @@ private System.Windows.Forms.Label label30;
 			switch(i)
 			{	
 				case 0:
-					Module.go(singleNote);
+					Module.SingleNote_Fill(singleNote);
 					comboBoxNoteHeight0.SelectedIndex = 0;
 					comboBoxNoteName0.SelectedIndex = 0;
 					comboBoxNoteHeight1.SelectedIndex = 0;
@@ -299,104 +308,105 @@ private System.Windows.Forms.Label label30;
 			// resetAnswers must run before Module.ev and the playback, so the learner's choices
 			// from the last question cannot be graded against the new one.
 			resetAnswers();
-			Module.ev(answers);
+			Module.Answers_Clear(answers);
 			switch(tabControl1.SelectedIndex)
 			{
 				case 0:
-					Module.fm(midi);
+					Module.MidiSound_Open(midi);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
+						Module.MidiSound_PlayA(midi,2000);
 					// comboBoxNoteNum index 0 means one note, and the loop plays index + 1 notes.
 					// For example, index 3 plays four notes. doCheck grades the same count, so the
 					// two must stay in step and four is the maximum the answer boxes allow.
 					count = comboBoxNoteNum.SelectedIndex;
-					Module.gq(singleNote);
+					Module.SingleNote_Fill(singleNote);
+					Module.SingleNote_Mark(singleNote);
 					while(count>=0)
 					{
-						i = Module.gp(singleNote);
+						i = Module.SingleNote_Pop(singleNote);
 						// Notes are stored in the order they are played. doCheck reads them back
 						// in that order into answer boxes 0 to 3.
-						Module.ew(answers,i);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,1000);
+						Module.Answers_Add(answers,i);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,1000);
 						count--;
 					}
-					Module.fn(midi);
+					Module.MidiSound_Close(midi);
 					break;
 					
 				case 1:
-					Module.fm(midi);
-					Module.ge(musicScale);
-					Module.gj(musicScale,comboBoxScale.SelectedIndex);
+					Module.MidiSound_Open(midi);
+					Module.MusicScale_Reset(musicScale);
+					Module.MusicScale_Make(musicScale,comboBoxScale.SelectedIndex);
 					
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
+						Module.MidiSound_PlayA(midi,2000);
 					// Two values are stored for a scale. doCheck reads the first as the key and
 					// the second as the scale type, so this order must not change.
-					Module.ew(answers,Module.gh(musicScale));
-					Module.ew(answers,Module.gi(musicScale));
+					Module.Answers_Add(answers,Module.MusicScale_GetKey(musicScale));
+					Module.Answers_Add(answers,Module.MusicScale_GetScaleType(musicScale));
 					// This loop ends only when a value of 100 or more is returned. The loop body
 					// still runs once with that value before the test stops it.
 					while(i<100)
 					{
-						i = Module.gk(musicScale);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,1000);
+						i = Module.MusicScale_NextNote(musicScale);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,1000);
 					}
-					Module.fn(midi);
+					Module.MidiSound_Close(midi);
 					break;
 					
 				case 2:
-					Module.fm(midi);
-					Module.fc(midiChord);
+					Module.MidiSound_Open(midi);
+					Module.MidiChord_Reset(midiChord);
 					
 					// Settings 2 to 5 all follow the 7th-chord box, 6 and 7 the 6th box, and 8 and
 					// 9 the 6/9 box. Each of the remaining settings has a box of its own.
-					Module.fe(midiChord, 2, checkBox7Chord.Checked ? true : false);
-				Module.fe(midiChord, 3, checkBox7Chord.Checked? true : false);
-			Module.fe(midiChord, 4, checkBox7Chord.Checked? true : false);
-			Module.fe(midiChord, 5, checkBox7Chord.Checked? true : false);
-			Module.fe(midiChord, 6, checkBox6Chord.Checked? true : false);
-			Module.fe(midiChord, 7, checkBox6Chord.Checked? true : false);
-			Module.fe(midiChord, 8, checkBox69Chord.Checked? true : false);
-			Module.fe(midiChord, 9, checkBox69Chord.Checked? true : false);
-			Module.fe(midiChord, 10, checkBoxSus4Chord.Checked? true : false);
-			Module.fe(midiChord, 11, checkBox7SusChord.Checked? true : false);
-			Module.fe(midiChord, 12, checkBoxDimChord.Checked? true : false);
-			Module.fe(midiChord, 13, checkBoxAugChord.Checked? true : false);
+					Module.MidiChord_EnableType(midiChord, 2, checkBox7Chord.Checked ? true : false);
+				Module.MidiChord_EnableType(midiChord, 3, checkBox7Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 4, checkBox7Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 5, checkBox7Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 6, checkBox6Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 7, checkBox6Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 8, checkBox69Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 9, checkBox69Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 10, checkBoxSus4Chord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 11, checkBox7SusChord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 12, checkBoxDimChord.Checked? true : false);
+			Module.MidiChord_EnableType(midiChord, 13, checkBoxAugChord.Checked? true : false);
 			// The flag passed is the inverse of the white-key box, so a checked box passes false.
-			Module.fd(midiChord, checkBoxChordWhite.Checked ?false : true);
+			Module.MidiChord_SetFlag(midiChord, checkBoxChordWhite.Checked ?false : true);
 					
-					Module.fi(midiChord);
+					Module.MidiChord_Make(midiChord);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
+						Module.MidiSound_PlayA(midi,2000);
 					if(checkBoxChordHint.Checked)
 					{
 						// When the hint box is checked, the chord tones are first played one at a
 						// time with a gap between them, and then together below.
 						while(i<100)
 						{
-							i = Module.fj(midiChord);
-							Module.fu(midi,(byte)i);
-							Module.fq(midi,1000);
+							i = Module.MidiChord_NextNote(midiChord);
+							Module.MidiSound_SetNote(midi,(byte)i);
+							Module.MidiSound_Play(midi,1000);
 						}
 					}
-					Module.fh(midiChord);
+					Module.MidiChord_RewindNotes(midiChord);
 					// i is still 100 or more after the hint loop, so it is set back to 0 here.
 					// Without this the chord loop below would not run when the hint was played.
 					i=0;
 					while(i<100)
 					{
-						i = Module.fj(midiChord);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,0);
+						i = Module.MidiChord_NextNote(midiChord);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,0);
 					}
 					// All chord tones are sent with no gap, then held for one second before the
 					// following call.
 					Module.Sleep(1000);
-					Module.fr(midi);
-					Module.fh(midiChord);
-					Module.fn(midi);
+					Module.MidiSound_AllNotesOff(midi);
+					Module.MidiChord_RewindNotes(midiChord);
+					Module.MidiSound_Close(midi);
 					break;
 				case 3:
 					// Rhythm and melody have no answer boxes. All buttons stay disabled while the
@@ -407,9 +417,9 @@ private System.Windows.Forms.Label label30;
 					buttonCheck.Enabled = false;
 					buttonNext.Enabled = false;
 					buttonRetry.Enabled = false;
-					if(Module.fx(midi,0))
+					if(Module.MidiSound_PlayFile(midi,0))
 					{
-						Module.fn(midi);
+						Module.MidiSound_Close(midi);
 					 
 						buttonRetry.Enabled = true;
 						buttonShowAnswer.Enabled = true;
@@ -429,13 +439,13 @@ private System.Windows.Forms.Label label30;
 					buttonCheck.Enabled = false;
 					buttonNext.Enabled = false;
 					buttonRetry.Enabled = false;
-					Module.fm(midi);
+					Module.MidiSound_Open(midi);
 					if(checkBoxStandardA.Checked)
-					Module.fs(midi,2000);
-					Module.fn(midi);
-					if(Module.fx(midi,1))
+					Module.MidiSound_PlayA(midi,2000);
+					Module.MidiSound_Close(midi);
+					if(Module.MidiSound_PlayFile(midi,1))
 					{
-						Module.fn(midi);
+						Module.MidiSound_Close(midi);
 						
 						buttonRetry.Enabled = true;
 						buttonShowAnswer.Enabled = true;
@@ -462,63 +472,63 @@ private System.Windows.Forms.Label label30;
 			switch(tabControl1.SelectedIndex)
 			{
 				case 0:
-					Module.fm(midi);
+					Module.MidiSound_Open(midi);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
+						Module.MidiSound_PlayA(midi,2000);
 					count = comboBoxNoteNum.SelectedIndex;
-					Module.gr(singleNote);
+					Module.SingleNote_Restore(singleNote);
 					while(count>=0)
 					{
-						i = Module.gp(singleNote);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,1000);
+						i = Module.SingleNote_Pop(singleNote);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,1000);
 						count--;
 					}
-					Module.fn(midi);
+					Module.MidiSound_Close(midi);
 					break;
 				case 1:
-					Module.fm(midi);
-					Module.ge(musicScale);
-					Module.gf(musicScale);
+					Module.MidiSound_Open(midi);
+					Module.MusicScale_Reset(musicScale);
+					Module.MusicScale_Rewind(musicScale);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
-					Module.ew(answers,Module.gh(musicScale));
-					Module.ew(answers,Module.gi(musicScale));
+						Module.MidiSound_PlayA(midi,2000);
+					Module.Answers_Add(answers,Module.MusicScale_GetKey(musicScale));
+					Module.Answers_Add(answers,Module.MusicScale_GetScaleType(musicScale));
 					while(i<100)
 					{
-						i = Module.gk(musicScale);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,1000);
+						i = Module.MusicScale_NextNote(musicScale);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,1000);
 					}
-					Module.fn(midi);
+					Module.MidiSound_Close(midi);
 					break;
 				case 2:
-					Module.fm(midi);
+					Module.MidiSound_Open(midi);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
-					Module.fh(midiChord);
+						Module.MidiSound_PlayA(midi,2000);
+					Module.MidiChord_RewindNotes(midiChord);
 					if(checkBoxChordHint.Checked)
 					{
 						while(i<100)
 						{
-							i = Module.fj(midiChord);
-							Module.fu(midi,(byte)i);
-							Module.fq(midi,1000);
+							i = Module.MidiChord_NextNote(midiChord);
+							Module.MidiSound_SetNote(midi,(byte)i);
+							Module.MidiSound_Play(midi,1000);
 						}
 					}
 					// As in Next, i is reset after the hint loop so the chord loop below runs.
 					i=0;
-					Module.fh(midiChord);
+					Module.MidiChord_RewindNotes(midiChord);
 					while(i<100)
 					{
-						i = Module.fj(midiChord);
-						Module.fu(midi,(byte)i);
-						Module.fq(midi,0);
+						i = Module.MidiChord_NextNote(midiChord);
+						Module.MidiSound_SetNote(midi,(byte)i);
+						Module.MidiSound_Play(midi,0);
 					}
 					Module.Sleep(1000);
-					Module.fr(midi);
-					Module.fh(midiChord);
-					Module.fn(midi);
+					Module.MidiSound_AllNotesOff(midi);
+					Module.MidiChord_RewindNotes(midiChord);
+					Module.MidiSound_Close(midi);
 					break;
 				case 3:
 					 
@@ -526,7 +536,7 @@ private System.Windows.Forms.Label label30;
 					buttonCheck.Enabled = false;
 					buttonNext.Enabled = false;
 					buttonRetry.Enabled = false;
-					Module.fx(midi,2);
+					Module.MidiSound_PlayFile(midi,2);
 					buttonShowAnswer.Enabled = true;
 					buttonNext.Enabled = true;
 					buttonRetry.Enabled = true;
@@ -536,11 +546,11 @@ private System.Windows.Forms.Label label30;
 					buttonCheck.Enabled = false;
 					buttonNext.Enabled = false;
 					buttonRetry.Enabled = false;
-					Module.fm(midi);
+					Module.MidiSound_Open(midi);
 					if(checkBoxStandardA.Checked)
-						Module.fs(midi,2000);
-					Module.fn(midi);
-					Module.fx(midi,3);
+						Module.MidiSound_PlayA(midi,2000);
+					Module.MidiSound_Close(midi);
+					Module.MidiSound_PlayFile(midi,3);
 					buttonShowAnswer.Enabled = true;
 					buttonNext.Enabled = true;
 					buttonRetry.Enabled = true;
@@ -558,15 +568,15 @@ private System.Windows.Forms.Label label30;
 		{
 			int length = 2000;
 			length = (int)numericUpDownDuration.Value*1000;
-			Module.fm(midi);
-			Module.fw(midi,(byte)(numericUpDownMidiCh.Value-1));
+			Module.MidiSound_Open(midi);
+			Module.MidiSound_SetChannel(midi,(byte)(numericUpDownMidiCh.Value-1));
 			// The decimal is cast to byte before 1 is subtracted, so the result is an int, and the
 			// outer cast is needed.
-			Module.ft(midi,(byte)((byte)numericUpDownInst.Value-1));
-			Module.fv(midi,(byte)numericUpDownVelocity.Value);
-			Module.fu(midi,(byte)numericUpDownNoteNum.Value);
-			Module.fq(midi,length);
-			Module.fn(midi);
+			Module.MidiSound_SetProgram(midi,(byte)((byte)numericUpDownInst.Value-1));
+			Module.MidiSound_SetVelocity(midi,(byte)numericUpDownVelocity.Value);
+			Module.MidiSound_SetNote(midi,(byte)numericUpDownNoteNum.Value);
+			Module.MidiSound_Play(midi,length);
+			Module.MidiSound_Close(midi);
 		}
 
 		private void radioButtonPiano_CheckedChanged(object sender, System.EventArgs e)
@@ -603,22 +613,22 @@ private System.Windows.Forms.Label label30;
 		{
 			// Convert.ToByte throws OverflowException for values outside 0 to 255, so the control
 			// ranges must keep value - 1 within that range.
-			Module.ft(midi,System.Convert.ToByte(numericUpDownInst.Value-1));
+			Module.MidiSound_SetProgram(midi,System.Convert.ToByte(numericUpDownInst.Value-1));
 		}
 
 		unsafe private void numericUpDownNoteNum_ValueChanged(object sender, System.EventArgs e)
 		{
-			Module.fu(midi,System.Convert.ToByte(numericUpDownNoteNum.Value));
+			Module.MidiSound_SetNote(midi,System.Convert.ToByte(numericUpDownNoteNum.Value));
 		}
 
 		unsafe private void numericUpDownVelocity_ValueChanged(object sender, System.EventArgs e)
 		{
-			Module.fv(midi,System.Convert.ToByte(numericUpDownVelocity.Value));
+			Module.MidiSound_SetVelocity(midi,System.Convert.ToByte(numericUpDownVelocity.Value));
 		}
 
 		unsafe private void numericUpDownMidiCh_ValueChanged(object sender, System.EventArgs e)
 		{
-			Module.fw(midi,System.Convert.ToByte(numericUpDownMidiCh.Value-1));
+			Module.MidiSound_SetChannel(midi,System.Convert.ToByte(numericUpDownMidiCh.Value-1));
 		}
 
 		/// <summary>
@@ -631,24 +641,24 @@ private System.Windows.Forms.Label label30;
 			switch(comboBoxRange.SelectedIndex)
 			{
 				case 0:
-					Module.gn(singleNote,60,79,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,60,79,checkBoxOnlyWhite.Checked);
 					break;
 				case 1:
-					Module.gn(singleNote,40,60,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,40,60,checkBoxOnlyWhite.Checked);
 					break;
 				case 2:
-					Module.gn(singleNote,79,98,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,79,98,checkBoxOnlyWhite.Checked);
 					break;
 				case 3:
-					Module.gn(singleNote,40,98,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,40,98,checkBoxOnlyWhite.Checked);
 					break;
 				case 4:
-					Module.gn(singleNote,0,127,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,0,127,checkBoxOnlyWhite.Checked);
 					break;
 				default:
 					break;
 			}
-			Module.go(singleNote);
+			Module.SingleNote_Fill(singleNote);
 		}
 
 
@@ -657,24 +667,24 @@ private System.Windows.Forms.Label label30;
 			switch(comboBoxRange.SelectedIndex)
 			{
 				case 0:
-					Module.gn(singleNote,60,79,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,60,79,checkBoxOnlyWhite.Checked);
 					break;
 				case 1:
-					Module.gn(singleNote,40,60,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,40,60,checkBoxOnlyWhite.Checked);
 					break;
 				case 2:
-					Module.gn(singleNote,79,98,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,79,98,checkBoxOnlyWhite.Checked);
 					break;
 				case 3:
-					Module.gn(singleNote,40,98,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,40,98,checkBoxOnlyWhite.Checked);
 					break;
 				case 4:
-					Module.gn(singleNote,0,127,checkBoxOnlyWhite.Checked);
+					Module.SingleNote_SetRange(singleNote,0,127,checkBoxOnlyWhite.Checked);
 					break;
 				default:
 					break;
 			}
-			Module.go(singleNote);
+			Module.SingleNote_Fill(singleNote);
 		}
 
 		/// <summary>
@@ -761,14 +771,14 @@ private System.Windows.Forms.Label label30;
 		/// </summary>
 		unsafe void doCheck()
 	{
-		Module.ey(answers);
+		Module.Answers_Rewind(answers);
 		int a;
 		switch(tabControl1.SelectedIndex)
 		{
 			case 0:
 				int count = comboBoxNoteNum.SelectedIndex;
 			
-				a=Module.ex(answers);
+				a=Module.Answers_Next(answers);
 				// Both name and octave must match. Answer-box index 0 is the reset state, and the
 				// helpers never return 0, so an untouched box is always marked wrong.
 				if(comboBoxNoteName0.SelectedIndex == getNoteNameIndex(a)&&comboBoxNoteHeight0.SelectedIndex == getNoteHeightIndex(a))
@@ -787,7 +797,7 @@ private System.Windows.Forms.Label label30;
 				// matches what buttonNext played.
 				if(count == 0)
 					break;
-				a=Module.ex(answers);
+				a=Module.Answers_Next(answers);
 				if(comboBoxNoteName1.SelectedIndex == getNoteNameIndex(a) && comboBoxNoteHeight1.SelectedIndex == getNoteHeightIndex(a))
 				{
 					pictureBoxNote2Chek.Image = pictureBoxBitmapRight.Image;
@@ -802,7 +812,7 @@ private System.Windows.Forms.Label label30;
 
 				if(count == 1)
 					break;
-				a=Module.ex(answers);
+				a=Module.Answers_Next(answers);
 				if(comboBoxNoteName2.SelectedIndex == getNoteNameIndex(a)&&comboBoxNoteHeight2.SelectedIndex == getNoteHeightIndex(a))
 				{
 					pictureBoxNote3Chek.Image = pictureBoxBitmapRight.Image;
@@ -817,7 +827,7 @@ private System.Windows.Forms.Label label30;
 
 				if(count ==2)
 					break;
-				a=Module.ex(answers);
+				a=Module.Answers_Next(answers);
 				if(comboBoxNoteName3.SelectedIndex == getNoteNameIndex(a)&&comboBoxNoteHeight3.SelectedIndex == getNoteHeightIndex(a))
 				{
 					pictureBoxNote4Chek.Image = pictureBoxBitmapRight.Image;
@@ -833,8 +843,8 @@ private System.Windows.Forms.Label label30;
 
 			case 1:
 				// The key is read first, then the scale type, in the order buttonNext stored them.
-				int q = getNoteNameIndex(Module.ex(answers));
-				a=Module.ex(answers);
+				int q = getNoteNameIndex(Module.Answers_Next(answers));
+				a=Module.Answers_Next(answers);
 				// Types 0 to 8 are graded against the key and scale-type boxes, and types 9 and up
 				// against the second scale list. The +1 skips the empty index 0. For example, type
 				// 10 must match list index 2.
@@ -872,7 +882,7 @@ private System.Windows.Forms.Label label30;
 				pictureBoxChordCheck.Show();
 				// The chord root uses the same note-name mapping as single notes, and the type is
 				// offset by 1 like the scale lists.
-				if(comboBoxChordRoot.SelectedIndex == getNoteNameIndex(Module.fg(midiChord))&&comboBoxChordType.SelectedIndex == Module.ff(midiChord)+1)
+				if(comboBoxChordRoot.SelectedIndex == getNoteNameIndex(Module.MidiChord_GetRoot(midiChord))&&comboBoxChordType.SelectedIndex == Module.MidiChord_GetChordType(midiChord)+1)
 				{
 					pictureBoxChordCheck.Image = pictureBoxBitmapRight.Image;
 					score.addScore(2,true);
@@ -1081,6 +1091,65 @@ private System.Windows.Forms.Label label30;
 			aboutDialog = new AboutDlg();
 			aboutDialog.Visible = true;
 
+		}
+
+		/// <summary>
+		/// Appends this session's counts to record.txt: the date, then right and wrong of note,
+		/// scale, chord, rhythm and melody, comma-separated as Record.loadData reads them.
+		/// </summary>
+		void SaveCsvFile()
+		{
+			string line = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+			for(int i = 0; i < 5; i++)
+			{
+				line += "," + score.getScore(i,true) + "," + score.getScore(i,false);
+			}
+			System.IO.File.AppendAllText(Record.RecordFile, line + Environment.NewLine);
+		}
+
+		/// <summary>
+		/// Tabs 0-2 put the right answer into the answer lists in red; tabs 3-4 show the answer
+		/// picture of the file played, whose number MidiSound_GetInfo gives.
+		/// </summary>
+		unsafe void showRightAnswer()
+		{
+			ComboBox[] names = {comboBoxNoteName0, comboBoxNoteName1, comboBoxNoteName2, comboBoxNoteName3};
+			ComboBox[] heights = {comboBoxNoteHeight0, comboBoxNoteHeight1, comboBoxNoteHeight2, comboBoxNoteHeight3};
+			string picture = System.IO.Path.GetDirectoryName(typeof(Form1).Assembly.Location) + "/{0}/" + Module.MidiSound_GetInfo(midi) + ".png";
+			int a;
+			Module.Answers_Rewind(answers);
+			switch(tabControl1.SelectedIndex)
+			{
+				case 0:
+					for(int n = 0; n <= comboBoxNoteNum.SelectedIndex; n++)
+					{
+						a = Module.Answers_Next(answers);
+						names[n].SelectedIndex = getNoteNameIndex(a);
+						heights[n].SelectedIndex = getNoteHeightIndex(a);
+						names[n].ForeColor = heights[n].ForeColor = Color.Red;
+					}
+					break;
+				case 1:
+					comboBoxKey.SelectedIndex = getNoteNameIndex(Module.Answers_Next(answers));
+					a = Module.Answers_Next(answers);
+					if(a<9)
+						comboBoxScaleType.SelectedIndex = a+1;
+					else
+						comboBoxJPScaleType.SelectedIndex = a-9+1;
+					comboBoxKey.ForeColor = comboBoxScaleType.ForeColor = comboBoxJPScaleType.ForeColor = Color.Red;
+					break;
+				case 2:
+					comboBoxChordRoot.SelectedIndex = getNoteNameIndex(Module.MidiChord_GetRoot(midiChord));
+					comboBoxChordType.SelectedIndex = Module.MidiChord_GetChordType(midiChord)+1;
+					comboBoxChordRoot.ForeColor = comboBoxChordType.ForeColor = Color.Red;
+					break;
+				case 3:
+					pictureBoxRisum.Image = Image.FromFile(String.Format(picture, "risum"));
+					break;
+				case 4:
+					pictureBoxMelody.Image = Image.FromFile(String.Format(picture, "melody"));
+					break;
+			}
 		}
 
 		private void Form1_Load(object sender, System.EventArgs e)

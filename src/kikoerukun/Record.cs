@@ -230,6 +230,71 @@ namespace kikoerukun
             this.Refresh(); // 画面を更新しOnPaintを呼ぶ
         }
 
+        // 成績ファイル（プログラムと同じフォルダの record.txt）
+        internal static string RecordFile
+        {
+            get { return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Record).Assembly.Location), "record.txt"); }
+        }
+
+        // 過去レコードの読み込み
+        // One line per session: the date and the ten counts of RecordList.Add. A missing file or a
+        // broken line keeps no past record and tells the user.
+        private void loadData()
+        {
+            try
+            {
+                foreach (string line in System.IO.File.ReadAllLines(RecordFile))
+                {
+                    string[] f = line.Split(',');
+                    recordList.Add(f[0], int.Parse(f[1]), int.Parse(f[2]), int.Parse(f[3]), int.Parse(f[4]), int.Parse(f[5]),
+                                   int.Parse(f[6]), int.Parse(f[7]), int.Parse(f[8]), int.Parse(f[9]), int.Parse(f[10]));
+                }
+            }
+            catch (Exception)
+            {
+                recordList.items.Clear();
+                new ErrorDialog().ShowDialog();
+            }
+            isNoRecord = recordList.items.Count == 0;
+        }
+
+        // グラフを描く
+        // Right-answer percentage of each past record that tried the selected kind (blue), then
+        // this session's (red), from left to right on a 0-100 % scale.
+        private void pictureBoxGraph_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int left = 40, top = 10, right = pictureBoxGraph.ClientSize.Width - 10, bottom = pictureBoxGraph.ClientSize.Height - 20;
+            System.Collections.ArrayList ratios = new System.Collections.ArrayList();
+            int[] last = { lastNoteRight * 100 / sumNoteTest, lastScaleRight * 100 / sumScaleTest, lastChordRight * 100 / sumChordTest,
+                           lastRisumRight * 100 / sumRisumTest, lastMelodyRight * 100 / sumMelodyTest };
+            int tab = tabControl1.SelectedIndex;
+
+            for (int p = 0; p <= 100; p += 20)
+            {
+                int y = bottom - (bottom - top) * p / 100;
+                g.DrawLine(Pens.LightGray, left, y, right, y);
+                g.DrawString(p + "%", this.Font, Brushes.Black, 0, y - 8);
+            }
+            if (!isNoRecord)
+            {
+                foreach (RecordData data in recordList.items)
+                {
+                    int[] counts = { data.getNoteCount(), data.getScaleCount(), data.getChordCount(), data.getRisumCount(), data.getMelodyCount() };
+                    int[] ratio = { data.getNoteRatio(), data.getScaleRatio(), data.getChordRatio(), data.getRisumRatio(), data.getMelodyRatio() };
+                    if (counts[tab] != 0)
+                        ratios.Add(ratio[tab]);
+                }
+            }
+            ratios.Add(last[tab]);
+            int step = (right - left) / (ratios.Count + 1);
+            for (int i = 0; i < ratios.Count; i++)
+            {
+                int y = bottom - (bottom - top) * (int)ratios[i] / 100;
+                g.FillEllipse(i == ratios.Count - 1 ? Brushes.Red : Brushes.Blue, left + step * (i + 1) - 4, y - 4, 8, 8);
+            }
+        }
+
         // ゲームウィンドウがアクティブになれば閉じる
         private void Record_Deactivate(object sender, System.EventArgs e)
         {
