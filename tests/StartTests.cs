@@ -15,7 +15,7 @@ public class StartTests
             Thread thread = new Thread(Module.Main);
             thread.Start();
             Form1 form = null;
-            for (int i = 0; i < 300 && form == null; i++)
+            for (int i = 0; i < 300 && (form == null || (thread.ThreadState & ThreadState.Unstarted) != 0); i++)
             {
                 Thread.Sleep(100);
                 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
@@ -26,6 +26,7 @@ public class StartTests
             Assert.Equal(new[] { "単音", "スケール", "和音", "リズム", "メロディ", "テスト" }, tabs);
             form.Invoke(new Action(form.Close));
             Assert.True(thread.Join(10000));
+            Assert.Single(System.IO.File.ReadAllLines(Driver.RecordFile));
         }
     }
 
