@@ -12,8 +12,11 @@ public class StartTests
     {
         using (new Driver(open: false))
         {
-            Thread thread = new Thread(Module.Main);
+            // Main starts once Start has returned: Mono marks a new thread running only then.
+            ManualResetEventSlim started = new ManualResetEventSlim();
+            Thread thread = new Thread(() => { started.Wait(); Module.Main(); });
             thread.Start();
+            started.Set();
             Form1 form = null;
             for (int i = 0; i < 300 && (form == null || (thread.ThreadState & ThreadState.Unstarted) != 0); i++)
             {
