@@ -189,29 +189,31 @@ unsafe partial class Module {
     new[]{0, 3, 7, 11}, new[]{0, 4, 7, 9}, new[]{0, 3, 7, 9}, new[]{0, 4, 7, 9, 14},
     new[]{0, 3, 7, 9, 14}, new[]{0, 5, 7}, new[]{0, 5, 7, 10}, new[]{0, 3, 6, 9}, new[]{0, 4, 8}};
   /// <summary>
-  /// Draws pool values from the cursor at 4004 (at 1000 the pool is randomized again and the
-  /// cursor restarts at 0): value % 14 until that type's flag is on, then values until one lies
-  /// in 48..71 and, when byte 0 is false, is a white key. Writes type, count and notes, with 128
+  /// The next pool value from the cursor at 4004. At 1000 the pool is randomized again and the
+  /// cursor restarts at 0.
+  /// </summary>
+  static int MidiChord_NextValue(MidiChord* e){
+    if (*(int*)((nint)e + 4004) == 1000) {
+      MidiChord_Randomize(e);
+      *(int*)((nint)e + 4004) = 0;
+    }
+    int value = *(int*)((nint)e + 4 + *(int*)((nint)e + 4004)*4);
+    *(int*)((nint)e + 4004) = *(int*)((nint)e + 4004) + 1;
+    return value;
+  }
+  /// <summary>
+  /// Draws pool values: value % 14 until that type's flag is on, then values until one lies in
+  /// 48..71 and, when byte 0 is false, is a white key. Writes type, count and notes, with 128
   /// after the last note, and rewinds the notes.
   /// </summary>
   public static void MidiChord_Make(MidiChord* e){
     int value = 0;
     do {
-      if (*(int*)((nint)e + 4004) == 1000) {
-        MidiChord_Randomize(e);
-        *(int*)((nint)e + 4004) = 0;
-      }
-      value = *(int*)((nint)e + 4 + *(int*)((nint)e + 4004)*4) % 14;
-      *(int*)((nint)e + 4004) = *(int*)((nint)e + 4004) + 1;
+      value = MidiChord_NextValue(e) % 14;
     } while (!*(bool*)((nint)e + 4016 + value));
     *(int*)((nint)e + 4008) = value;
     do {
-      if (*(int*)((nint)e + 4004) == 1000) {
-        MidiChord_Randomize(e);
-        *(int*)((nint)e + 4004) = 0;
-      }
-      value = *(int*)((nint)e + 4 + *(int*)((nint)e + 4004)*4);
-      *(int*)((nint)e + 4004) = *(int*)((nint)e + 4004) + 1;
+      value = MidiChord_NextValue(e);
       // 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
     } while (value < 48 || value > 71 || !*(bool*)e && (0x54A >> value % 12 & 1) != 0);
     int[] intervals = MidiChord_Intervals[*(int*)((nint)e + 4008)];
