@@ -10,12 +10,14 @@ public class FileQuizTests
     [Theory]
     [InlineData(3, "risum", "Risum", "buttonSelfcheckRisum", false, 0, "2", "0")]
     [InlineData(4, "melody", "Melody", "buttonSelfCheckMelody", true, 4, "0", "2")]
-    public void NextPlaysAFileThatRetryReplaysShowAnswerPicturesAndTheRatingScores(
+    public void NextPlaysAFileThatRetryReplaysShowAnswerPicturesAndTheRatingScoresOnce(
         int tab, string folder, string name, string selfCheck, bool standardA, int rating, string right, string wrong)
     {
         using (Driver d = new Driver())
         {
             d.Tab(tab);
+            d.Click("buttonNext");
+            d.Click("buttonShowAnswer");
             d.Get<CheckBox>("checkBoxStandardA").Checked = standardA;
             d.Log();
             d.Click("buttonNext");
@@ -41,6 +43,8 @@ public class FileQuizTests
             d.Click(selfCheck);
             Assert.Equal((right, wrong), d.Counters());
             Assert.False(d.Get<Button>(selfCheck).Enabled);
+            d.Click("buttonRetry");
+            Assert.False(d.Get<Button>("buttonShowAnswer").Enabled);
         }
     }
 

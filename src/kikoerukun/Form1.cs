@@ -303,6 +303,9 @@ private System.Windows.Forms.Label label30;
 			buttonRetry.Enabled = true;
 			buttonCheck.Enabled = true;
 			buttonShowAnswer.Enabled = true;
+			// A rating left open from the last question must not count for the new one.
+			buttonSelfCheckMelody.Enabled = false;
+			buttonSelfcheckRisum.Enabled = false;
 			pictureBoxNoRisumMidiData.Visible = false;
 			pictureBoxNoMelodyMidiData.Visible = false;
 			// resetAnswers must run before Module.ev and the playback, so the learner's choices
@@ -469,6 +472,9 @@ private System.Windows.Forms.Label label30;
 		{
 			int i=0;
 			int count=0;
+			// Show Answer comes back after a replay only if the answer was not shown yet, so the
+			// self-rating it enables counts once per question.
+			bool showAnswer = buttonShowAnswer.Enabled;
 			switch(tabControl1.SelectedIndex)
 			{
 				case 0:
@@ -537,7 +543,7 @@ private System.Windows.Forms.Label label30;
 					buttonNext.Enabled = false;
 					buttonRetry.Enabled = false;
 					Module.MidiSound_PlayFile(midi,2);
-					buttonShowAnswer.Enabled = true;
+					buttonShowAnswer.Enabled = showAnswer;
 					buttonNext.Enabled = true;
 					buttonRetry.Enabled = true;
 					break;
@@ -551,7 +557,7 @@ private System.Windows.Forms.Label label30;
 						Module.MidiSound_PlayA(midi,2000);
 					Module.MidiSound_Close(midi);
 					Module.MidiSound_PlayFile(midi,3);
-					buttonShowAnswer.Enabled = true;
+					buttonShowAnswer.Enabled = showAnswer;
 					buttonNext.Enabled = true;
 					buttonRetry.Enabled = true;
 					break;
