@@ -241,7 +241,7 @@ unsafe partial class Module {
     *(int*)((nint)e + 96) = (int)midiOutOpen((HMIDIOUT__**)((nint)e + 80), uint.MaxValue, 0, 0, 0);
     MidiSound_GMReset(e);
     MidiSound_SetDefaults(e);
-    bool i = true;
+    bool i = *(int*)((nint)e + 96) == 0;
     return i;
   }
   [return: MarshalAs(UnmanagedType.U1)]

@@ -2,7 +2,8 @@
  * Stand-in for WINMM.DLL's MIDI and MCI calls and KERNEL32.dll's Sleep, so that kikoerukun runs
  * under Mono on a machine without a MIDI device. It is not the real library and sounds nothing:
  * every call appends one line to the file named by the environment variable WINMM_LOG (stderr
- * when unset), and MCI's open checks only that the file is there.
+ * when unset), and MCI's open checks only that the file is there. With WINMM_NO_DEVICE set there is
+ * no MIDI port, and midiOutOpen fails as it does then.
  */
 #include <stdarg.h>
 #include <stdio.h>
@@ -11,6 +12,7 @@
 #include <time.h>
 #include <unistd.h>
 
+#define MIDIERR_NODEVICE 68
 #define MCIERR_UNRECOGNIZED_COMMAND 261
 #define MCIERR_INVALID_DEVICE_NAME 263
 #define MCIERR_FILE_NOT_FOUND 275
@@ -42,9 +44,10 @@ static void log_line(const char *format, ...)
 
 unsigned int midiOutOpen(void **handle, unsigned int device, unsigned int callback, unsigned int instance, unsigned int flags)
 {
-  *handle = (void *)1;
-  log_line("midiOutOpen %u", device);
-  return 0;
+  unsigned int error = getenv("WINMM_NO_DEVICE") ? MIDIERR_NODEVICE : 0;
+  *handle = error ? NULL : (void *)1;
+  log_line("midiOutOpen %u = %u", device, error);
+  return error;
 }
 
 unsigned int midiOutClose(void *handle)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
@@ -16,6 +17,24 @@ public unsafe class EngineTests
         Module.Answers_Rewind(a);
         Assert.Equal(new[] { 61, 3, 0 }, new[] { Module.Answers_Next(a), Module.Answers_Next(a), Module.Answers_Next(a) });
         Module.delete(a);
+    }
+
+    [Fact]
+    public void MidiOpenFailsWhenTheDeviceDoesNot()
+    {
+        MidiSound* m = Module.MidiSound_Construct((MidiSound*)Module.@new(108));
+        Environment.SetEnvironmentVariable("WINMM_NO_DEVICE", "1");
+        try
+        {
+            Assert.False(Module.MidiSound_Open(m));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("WINMM_NO_DEVICE", null);
+        }
+        Assert.True(Module.MidiSound_Open(m));
+        Module.MidiSound_Close(m);
+        Module.delete(m);
     }
 
     [Fact]
