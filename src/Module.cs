@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 using kikoerukun;
 unsafe partial class Module {
   [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
-  public static extern void* @new(uint size);
+  public static extern void* malloc(uint size);
   [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
-  public static extern void delete(void* pointer);
+  public static extern void free(void* pointer);
   [DllImport("KERNEL32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
   public static extern void Sleep(uint milliseconds);
   [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=true, PreserveSig=true, SetLastError=false)]
@@ -252,11 +252,11 @@ unsafe partial class Module {
   }
   /// <summary>
   /// Sends the GM System On SysEx (F0 7E 7F 09 01 F7) as a long message. Header and data come
-  /// from @new and go back through delete.
+  /// from malloc and go back through free.
   /// </summary>
   public static void MidiSound_GMReset(MidiSound* e){
-    midihdr_tag* header = (midihdr_tag*)@new((uint)sizeof(midihdr_tag));
-    byte* data = (byte*)@new(6);
+    midihdr_tag* header = (midihdr_tag*)malloc((uint)sizeof(midihdr_tag));
+    byte* data = (byte*)malloc(6);
     data[0] = 0xF0;
     data[1] = 0x7E;
     data[2] = 0x7F;
@@ -268,8 +268,8 @@ unsafe partial class Module {
     midiOutPrepareHeader((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
     midiOutLongMsg((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
     midiOutUnprepareHeader((HMIDIOUT__*)*(int*)((nint)e + 80), header, (uint)sizeof(midihdr_tag));
-    delete(data);
-    delete(header);
+    free(data);
+    free(header);
   }
   /// <summary>
   /// Sets program 0, note 69 (A above middle C), velocity 100 and channel 0.
@@ -359,10 +359,10 @@ unsafe partial class Module {
     int i = 0;
     while (i < 3) {
       byte[] text = System.Text.Encoding.Default.GetBytes(commands[i] + "\0");
-      sbyte* command = (sbyte*)@new((uint)text.Length);
+      sbyte* command = (sbyte*)malloc((uint)text.Length);
       Marshal.Copy(text, 0, (IntPtr)command, text.Length);
       uint error = mciSendStringA(command, null, 0, null);
-      delete(command);
+      free(command);
       if (i == 0 && error != 0) {
         return false;
       }

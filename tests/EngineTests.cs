@@ -11,18 +11,18 @@ public unsafe class EngineTests
     [Fact]
     public void AnswersReadBackInTheOrderAddedAfterRewind()
     {
-        Answers* a = Module.Answers_Construct((Answers*)Module.@new(4004));
+        Answers* a = Module.Answers_Construct((Answers*)Module.malloc((uint)sizeof(Answers)));
         Module.Answers_Add(a, 61);
         Module.Answers_Add(a, 3);
         Module.Answers_Rewind(a);
         Assert.Equal(new[] { 61, 3, 0 }, new[] { Module.Answers_Next(a), Module.Answers_Next(a), Module.Answers_Next(a) });
-        Module.delete(a);
+        Module.free(a);
     }
 
     [Fact]
     public void MidiOpenFailsWhenTheDeviceDoesNot()
     {
-        MidiSound* m = Module.MidiSound_Construct((MidiSound*)Module.@new(108));
+        MidiSound* m = Module.MidiSound_Construct((MidiSound*)Module.malloc((uint)sizeof(MidiSound)));
         Environment.SetEnvironmentVariable("WINMM_NO_DEVICE", "1");
         try
         {
@@ -34,13 +34,13 @@ public unsafe class EngineTests
         }
         Assert.True(Module.MidiSound_Open(m));
         Module.MidiSound_Close(m);
-        Module.delete(m);
+        Module.free(m);
     }
 
     [Fact]
     public void SingleNoteFillKeepsBothEndsOfTheRangeAndSkipsBlackKeysWhenAsked()
     {
-        SingleNote* s = Module.SingleNote_Construct((SingleNote*)Module.@new(380));
+        SingleNote* s = Module.SingleNote_Construct((SingleNote*)Module.malloc((uint)sizeof(SingleNote)));
         foreach (bool white in new[] { false, true })
         {
             Module.SingleNote_SetRange(s, 40, 43, white);
@@ -48,13 +48,13 @@ public unsafe class EngineTests
             int[] notes = Enumerable.Range(0, 90).Select(_ => Module.SingleNote_Pop(s)).Distinct().OrderBy(n => n).ToArray();
             Assert.Equal(white ? new[] { 40, 41, 43 } : new[] { 40, 41, 42, 43 }, notes);
         }
-        Module.delete(s);
+        Module.free(s);
     }
 
     [Fact]
     public void EachScaleSettingGivesItsTypesAndEachTypeItsStepsUpToTheOctaveThenTheTerminator()
     {
-        MusicScale* m = Module.MusicScale_Construct((MusicScale*)Module.@new(4020));
+        MusicScale* m = Module.MusicScale_Construct((MusicScale*)Module.malloc((uint)sizeof(MusicScale)));
         int[][] types = { Enumerable.Range(0, 4).ToArray(), Enumerable.Range(0, 9).ToArray(), Enumerable.Range(9, 4).ToArray(), Enumerable.Range(0, 13).ToArray() };
         for (int setting = 0; setting < 4; setting++)
         {
@@ -75,13 +75,13 @@ public unsafe class EngineTests
             }
             Assert.Equal(types[setting], seen.OrderBy(t => t));
         }
-        Module.delete(m);
+        Module.free(m);
     }
 
     [Fact]
     public void ChordMakeAsksOnlyEnabledTypesAndWhiteRootsWhenAsked()
     {
-        MidiChord* c = Module.MidiChord_Construct((MidiChord*)Module.@new(4060));
+        MidiChord* c = Module.MidiChord_Construct((MidiChord*)Module.malloc((uint)sizeof(MidiChord)));
         foreach (bool white in new[] { false, true })
         {
             Module.MidiChord_Reset(c);
@@ -105,6 +105,6 @@ public unsafe class EngineTests
             Assert.Equal(white ? 7 : 12, roots.Count);
             Assert.Equal(!white, roots.Overlaps(BlackKeys));
         }
-        Module.delete(c);
+        Module.free(c);
     }
 }

@@ -158,11 +158,11 @@ private System.Windows.Forms.Label label30;
 			//
 			unsafe
 			{
-				answers = Module.Answers_Construct((Answers*)Module.@new(4004));
-				midiChord = Module.MidiChord_Construct((MidiChord*)Module.@new(4060));
-				musicScale = Module.MusicScale_Construct((MusicScale*)Module.@new(4020));
-				midi = Module.MidiSound_Construct((MidiSound*)Module.@new(108));
-				singleNote = Module.SingleNote_Construct((SingleNote*)Module.@new(380));
+				answers = Module.Answers_Construct((Answers*)Module.malloc((uint)sizeof(Answers)));
+				midiChord = Module.MidiChord_Construct((MidiChord*)Module.malloc((uint)sizeof(MidiChord)));
+				musicScale = Module.MusicScale_Construct((MusicScale*)Module.malloc((uint)sizeof(MusicScale)));
+				midi = Module.MidiSound_Construct((MidiSound*)Module.malloc((uint)sizeof(MidiSound)));
+				singleNote = Module.SingleNote_Construct((SingleNote*)Module.malloc((uint)sizeof(SingleNote)));
 			}
 			score = new Score();
 			InitializeComponent();
