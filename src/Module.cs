@@ -71,8 +71,7 @@ unsafe partial class Module {
   public static int Answers_Next(Answers* e){
     int i = *(int*)((nint)e + 4000);
     *(int*)((nint)e + 4000) = *(int*)((nint)e + 4000) + 1;
-    int value = *(int*)((nint)e + i*4);
-    return value;
+    return *(int*)((nint)e + i*4);
   }
   public static void Answers_Rewind(Answers* e){
     *(int*)((nint)e + 4000) = 0;
@@ -101,8 +100,7 @@ unsafe partial class Module {
     System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;  
     System.Windows.Forms.Application.Run(new kikoerukun.Form1());
     // Application.Run blocks until the main form closes. The exit code is always 0.
-    int i = 0;
-    return i;
+    return 0;
   }
   /// <summary>
   /// Randomize fills 1000 ints from offset 4. Offset 4004, just past them, starts at 0.
@@ -154,19 +152,16 @@ unsafe partial class Module {
     *(bool*)((nint)e + 4016 + index) = enabled;
   }
   public static int MidiChord_GetNoteCount(MidiChord* e){
-    int i = *(int*)((nint)e + 4012);
-    return i;
+    return *(int*)((nint)e + 4012);
   }
   public static int MidiChord_GetChordType(MidiChord* e){
-    int i = *(int*)((nint)e + 4008);
-    return i;
+    return *(int*)((nint)e + 4008);
   }
   /// <summary>
   /// The root is the first of the notes at 4032.
   /// </summary>
   public static int MidiChord_GetRoot(MidiChord* e){
-    int i = *(int*)((nint)e + 4032);
-    return i;
+    return *(int*)((nint)e + 4032);
   }
   public static void MidiChord_RewindNotes(MidiChord* e){
     *(int*)((nint)e + 4056) = 0;
@@ -178,8 +173,7 @@ unsafe partial class Module {
   public static int MidiChord_NextNote(MidiChord* e){
     int i = *(int*)((nint)e + 4032 + *(int*)((nint)e + 4056)*4);
     *(int*)((nint)e + 4056) = *(int*)((nint)e + 4056) + 1;
-    int value = i;
-    return value;
+    return i;
   }
   /// <summary>
   /// Notes above the root for chord types 0..13, in comboBoxChordType's order.
@@ -241,14 +235,12 @@ unsafe partial class Module {
     *(int*)((nint)e + 96) = (int)midiOutOpen((HMIDIOUT__**)((nint)e + 80), uint.MaxValue, 0, 0, 0);
     MidiSound_GMReset(e);
     MidiSound_SetDefaults(e);
-    bool i = *(int*)((nint)e + 96) == 0;
-    return i;
+    return *(int*)((nint)e + 96) == 0;
   }
   [return: MarshalAs(UnmanagedType.U1)]
   public static bool MidiSound_Close(MidiSound* e){
     midiOutClose((HMIDIOUT__*)*(int*)((nint)e + 80));
-    bool i = true;
-    return i;
+    return true;
   }
   /// <summary>
   /// Sends the GM System On SysEx (F0 7E 7F 09 01 F7) as a long message. Header and data come
@@ -287,45 +279,43 @@ unsafe partial class Module {
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
   public static bool MidiSound_Play(MidiSound* e, int duration){
-    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 192);
+    *(sbyte*)((nint)e + 88) = (sbyte)(*(byte*)((nint)e + 104) | 192);
     *(byte*)((nint)e + 89) = *(byte*)((nint)e + 101);
     *(sbyte*)((nint)e + 90) = 0;
-    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
-    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
-    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 144);
+    *(int*)((nint)e + 92) = *(byte*)((nint)e + 88) | *(byte*)((nint)e + 89) << 8 | *(byte*)((nint)e + 90) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)*(int*)((nint)e + 92));
+    *(sbyte*)((nint)e + 88) = (sbyte)(*(byte*)((nint)e + 104) | 144);
     *(byte*)((nint)e + 89) = *(byte*)((nint)e + 102);
     *(byte*)((nint)e + 90) = *(byte*)((nint)e + 103);
-    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
-    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+    *(int*)((nint)e + 92) = *(byte*)((nint)e + 88) | *(byte*)((nint)e + 89) << 8 | *(byte*)((nint)e + 90) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)*(int*)((nint)e + 92));
     // With duration 0 or less the note keeps sounding after return; MidiSound_AllNotesOff stops
     // it. Otherwise Sleep blocks the calling thread for the whole duration.
     if (duration > 0) {
       Sleep((uint)duration);
-      *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 128);
-      *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
+      *(sbyte*)((nint)e + 88) = (sbyte)(*(byte*)((nint)e + 104) | 128);
+      *(int*)((nint)e + 92) = *(byte*)((nint)e + 88) | *(byte*)((nint)e + 89) << 8 | *(byte*)((nint)e + 90) << 16;
       // The note-off reuses the note and velocity bytes left at 89 and 90 by the note-on, so it
       // releases the same key.
-      midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+      midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)*(int*)((nint)e + 92));
     }
-    bool i = true;
-    return i;
+    return true;
   }
   /// <summary>
   /// Controller 123 is All Notes Off. It reaches only the channel currently set.
   /// </summary>
   public static void MidiSound_AllNotesOff(MidiSound* e){
-    *(sbyte*)((nint)e + 88) = (sbyte)((byte)(*(byte*)((nint)e + 104)) | 176);
+    *(sbyte*)((nint)e + 88) = (sbyte)(*(byte*)((nint)e + 104) | 176);
     *(sbyte*)((nint)e + 89) = 123;
     *(sbyte*)((nint)e + 90) = 0;
-    *(int*)((nint)e + 92) = (ushort)((*(byte*)((nint)e + 88) & 255) | (*(byte*)((nint)e + 89) & 255) << 8) | (*(byte*)((nint)e + 90) & 255) << 16;
-    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)(*(int*)((nint)e + 92)));
+    *(int*)((nint)e + 92) = *(byte*)((nint)e + 88) | *(byte*)((nint)e + 89) << 8 | *(byte*)((nint)e + 90) << 16;
+    midiOutShortMsg((HMIDIOUT__*)*(int*)((nint)e + 80), (uint)*(int*)((nint)e + 92));
   }
   [return: MarshalAs(UnmanagedType.U1)]
   public static bool MidiSound_PlayA(MidiSound* e, int duration){
     *(sbyte*)((nint)e + 102) = 69;
     MidiSound_Play(e, duration);
-    bool i = true;
-    return i;
+    return true;
   }
   public static void MidiSound_SetProgram(MidiSound* e, byte program){
     *(byte*)((nint)e + 101) = program;
@@ -372,8 +362,7 @@ unsafe partial class Module {
   }
   public static int MidiSound_GetInfo(MidiSound* e)
   {
-    int i = *(int*)((nint)e + 8);
-    return i;
+    return *(int*)((nint)e + 8);
   }
   [System.Runtime.CompilerServices.SpecialName]
   public static MusicScale* MusicScale_Construct(MusicScale* e){
@@ -408,12 +397,10 @@ unsafe partial class Module {
     }
   }
   public static int MusicScale_GetKey(MusicScale* e){
-    int i = *(int*)((nint)e + 4004);
-    return i;
+    return *(int*)((nint)e + 4004);
   }
   public static int MusicScale_GetScaleType(MusicScale* e){
-    int i = *(int*)((nint)e + 4008);
-    return i;
+    return *(int*)((nint)e + 4008);
   }
   /// <summary>
   /// Semitone steps of scale types 0..12; each adds up to the octave.
@@ -505,8 +492,7 @@ unsafe partial class Module {
   /// </summary>
   public static int SingleNote_Pop(SingleNote* e){
     *(int*)((nint)e + 368) = *(int*)((nint)e + 368) - 1;
-    int i = *(int*)((nint)e + 8 + *(int*)((nint)e + 368)*4);
-    return i;
+    return *(int*)((nint)e + 8 + *(int*)((nint)e + 368)*4);
   }
   public static void SingleNote_Mark(SingleNote* e){
     *(int*)((nint)e + 372) = *(int*)((nint)e + 368);
