@@ -609,12 +609,12 @@ namespace kikoerukun
 			this.radioButtonTubularBells.Location = new Point(14, 132);
 			this.radioButtonTubularBells.Size = new Size(170, 22);
 			this.radioButtonTubularBells.Text = "チューブラーベル";
-			this.radioButtonTubularBells.CheckedChanged += new EventHandler(this.radioButtonglocken_CheckedChanged);
+			this.radioButtonTubularBells.CheckedChanged += new EventHandler(this.radioButtonTubularBells_CheckedChanged);
 			// radioButtonTimpani
 			this.radioButtonTimpani.Location = new Point(14, 160);
 			this.radioButtonTimpani.Size = new Size(170, 22);
 			this.radioButtonTimpani.Text = "ティンパニ";
-			this.radioButtonTimpani.CheckedChanged += new EventHandler(this.radioButtonTrumpet_CheckedChanged);
+			this.radioButtonTimpani.CheckedChanged += new EventHandler(this.radioButtonTimpani_CheckedChanged);
 
 			// ---- Outside the tabs ----
 			// checkBoxStandardA
@@ -643,7 +643,7 @@ namespace kikoerukun
 			this.buttonShowAnswer.Location = new Point(440, 378);
 			this.buttonShowAnswer.Size = new Size(84, 30);
 			this.buttonShowAnswer.Text = "答えを見る";
-			this.buttonShowAnswer.Click += new EventHandler(this.button2_Click);
+			this.buttonShowAnswer.Click += new EventHandler(this.buttonShowAnswer_Click);
 			// buttonShowRecord
 			this.buttonShowRecord.Location = new Point(544, 378);
 			this.buttonShowRecord.Size = new Size(84, 30);

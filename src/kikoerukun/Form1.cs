@@ -308,7 +308,7 @@ private System.Windows.Forms.Label label30;
 			buttonSelfcheckRisum.Enabled = false;
 			pictureBoxNoRisumMidiData.Visible = false;
 			pictureBoxNoMelodyMidiData.Visible = false;
-			// resetAnswers must run before Module.ev and the playback, so the learner's choices
+			// resetAnswers must run before Module.Answers_Clear and the playback, so the learner's choices
 			// from the last question cannot be graded against the new one.
 			resetAnswers();
 			Module.Answers_Clear(answers);
@@ -605,12 +605,12 @@ private System.Windows.Forms.Label label30;
 			numericUpDownInst.Value = 25;
 		}
 
-		private void radioButtonglocken_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonTubularBells_CheckedChanged(object sender, System.EventArgs e)
 		{
 			numericUpDownInst.Value = 15;
 		}
 
-		private void radioButtonTrumpet_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonTimpani_CheckedChanged(object sender, System.EventArgs e)
 		{
 			numericUpDownInst.Value = 48;
 		}
@@ -754,7 +754,7 @@ private System.Windows.Forms.Label label30;
 		/// Showing the answer ends normal checking. On rhythm and melody it is also the only way to
 		/// enable the self-rating button.
 		/// </summary>
-		private void button2_Click(object sender, System.EventArgs e)
+		private void buttonShowAnswer_Click(object sender, System.EventArgs e)
 		{
 			showRightAnswer();
 			buttonShowAnswer.Enabled = false;
@@ -771,9 +771,9 @@ private System.Windows.Forms.Label label30;
 		}
 
 		/// <summary>
-		/// Grades the current tab against the values stored in answers and adds to score. Module.ey
-		/// runs first, before any Module.ex call. For notes, Module.ex is called once per note in
-		/// the order they were played.
+		/// Grades the current tab against the values stored in answers and adds to score.
+		/// Module.Answers_Rewind runs first, before any Module.Answers_Next call. For notes,
+		/// Module.Answers_Next is called once per note in the order they were played.
 		/// </summary>
 		unsafe void doCheck()
 	{
