@@ -365,20 +365,20 @@ private System.Windows.Forms.Label label30;
 					
 					// Settings 2 to 5 all follow the 7th-chord box, 6 and 7 the 6th box, and 8 and
 					// 9 the 6/9 box. Each of the remaining settings has a box of its own.
-					Module.MidiChord_EnableType(midiChord, 2, checkBox7Chord.Checked ? true : false);
-				Module.MidiChord_EnableType(midiChord, 3, checkBox7Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 4, checkBox7Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 5, checkBox7Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 6, checkBox6Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 7, checkBox6Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 8, checkBox69Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 9, checkBox69Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 10, checkBoxSus4Chord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 11, checkBox7SusChord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 12, checkBoxDimChord.Checked? true : false);
-			Module.MidiChord_EnableType(midiChord, 13, checkBoxAugChord.Checked? true : false);
+					Module.MidiChord_EnableType(midiChord, 2, checkBox7Chord.Checked);
+				Module.MidiChord_EnableType(midiChord, 3, checkBox7Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 4, checkBox7Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 5, checkBox7Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 6, checkBox6Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 7, checkBox6Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 8, checkBox69Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 9, checkBox69Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 10, checkBoxSus4Chord.Checked);
+			Module.MidiChord_EnableType(midiChord, 11, checkBox7SusChord.Checked);
+			Module.MidiChord_EnableType(midiChord, 12, checkBoxDimChord.Checked);
+			Module.MidiChord_EnableType(midiChord, 13, checkBoxAugChord.Checked);
 			// The flag passed is the inverse of the white-key box, so a checked box passes false.
-			Module.MidiChord_SetFlag(midiChord, checkBoxChordWhite.Checked ?false : true);
+			Module.MidiChord_SetFlag(midiChord, !checkBoxChordWhite.Checked);
 					
 					Module.MidiChord_Make(midiChord);
 					if(checkBoxStandardA.Checked)
@@ -572,13 +572,10 @@ private System.Windows.Forms.Label label30;
 		/// </summary>
 		unsafe private void buttonSendMidi_Click(object sender, System.EventArgs e)
 		{
-			int length = 2000;
-			length = (int)numericUpDownDuration.Value*1000;
+			int length = (int)numericUpDownDuration.Value*1000;
 			Module.MidiSound_Open(midi);
 			Module.MidiSound_SetChannel(midi,(byte)(numericUpDownMidiCh.Value-1));
-			// The decimal is cast to byte before 1 is subtracted, so the result is an int, and the
-			// outer cast is needed.
-			Module.MidiSound_SetProgram(midi,(byte)((byte)numericUpDownInst.Value-1));
+			Module.MidiSound_SetProgram(midi,(byte)(numericUpDownInst.Value-1));
 			Module.MidiSound_SetVelocity(midi,(byte)numericUpDownVelocity.Value);
 			Module.MidiSound_SetNote(midi,(byte)numericUpDownNoteNum.Value);
 			Module.MidiSound_Play(midi,length);
@@ -958,16 +955,14 @@ private System.Windows.Forms.Label label30;
 		/// </summary>
 		int getNoteNameIndex(int i)
 		{
-			int j = i%12+1;
-			return j;
+			return i%12+1;
 		}
 		/// <summary>
 		/// Note number to octave-box index. For example, 61 gives 61 / 12 + 1 = 6. Note 0 gives 1.
 		/// </summary>
 		int getNoteHeightIndex(int i)
 		{
-			int j = i/12+1;
-			return j;
+			return i/12+1;
 		}
 		
 		/// <summary>
@@ -1092,9 +1087,7 @@ private System.Windows.Forms.Label label30;
 
 		private void menuItem4_Click(object sender, System.EventArgs e)
 		{
-			AboutDlg aboutDialog = null;
-
-			aboutDialog = new AboutDlg();
+			AboutDlg aboutDialog = new AboutDlg();
 			aboutDialog.Visible = true;
 
 		}
@@ -1169,11 +1162,9 @@ private System.Windows.Forms.Label label30;
 
 		private void buttonShowRecord_Click(object sender, System.EventArgs e)
 		{
-			Record recordDialog = null;
-
 			// The record shows right and wrong totals for exercise slots 0 to 4, in the tab order
 			// used everywhere else.
-			recordDialog = new Record(score.getScore(0,true),score.getScore(0,false),
+			Record recordDialog = new Record(score.getScore(0,true),score.getScore(0,false),
 										score.getScore(1,true),score.getScore(1,false),
 										score.getScore(2,true),score.getScore(2,false),
 										score.getScore(3,true),score.getScore(3,false),
