@@ -38,8 +38,7 @@ public class RecordData
   }
   public string getRecordDate()
   {
-    string hiduke = record_date;
-    return hiduke;
+    return record_date;
   }
   /// <summary>
   /// Returns a whole percentage, truncated: 2 right and 1 wrong give 200 / 3 = 66. With no attempts

@@ -16,10 +16,8 @@ public class RecordList
     public void Add(string date, int n_right, int n_wrong, int s_right, int s_wrong, int c_right, int c_wrong, int r_right, int r_wrong, int m_right, int m_wrong){
         // Builds one record from ten counts, right then wrong, in the order note, scale, chord,
         // rhythm, melody.
-        RecordData data = null;
-
         // レコードを生成
-        data = new RecordData(date, n_right, n_wrong, s_right, s_wrong, c_right, c_wrong, r_right, r_wrong, m_right, m_wrong);
+        RecordData data = new RecordData(date, n_right, n_wrong, s_right, s_wrong, c_right, c_wrong, r_right, r_wrong, m_right, m_wrong);
 
         // 追加
         items.Add(data);

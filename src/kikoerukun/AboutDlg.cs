@@ -24,7 +24,7 @@ namespace kikoerukun
       InitializeComponent();
     }
 
-    protected override void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose (bool disposing)
     {
       if (disposing && (components != null))
       {
@@ -33,8 +33,7 @@ namespace kikoerukun
       base.Dispose(disposing);
     }
     private void InitializeComponent() {
-      System.Resources.ResourceManager resources = null;
-      resources = new System.Resources.ResourceManager(typeof(AboutDlg));
+      System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AboutDlg));
       this.button1 = new Button();
       this.label1 = new Label();
       this.label2 = new Label();

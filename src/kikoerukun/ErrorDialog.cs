@@ -19,7 +19,7 @@ namespace kikoerukun
       InitializeComponent();
     }
 
-    protected override void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose (bool disposing)
     {
       if (disposing && (components != null))
       {

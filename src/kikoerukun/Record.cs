@@ -115,8 +115,7 @@ namespace kikoerukun
         /// </summary>
         private void InitializeComponent()
         {
-            System.Resources.ResourceManager rm = null;
-            rm = new System.Resources.ResourceManager(typeof(Record));
+            System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Record));
 
             this.pictureBoxGraph = new System.Windows.Forms.PictureBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
