@@ -142,4 +142,4 @@ public class Score
         tmp_right = 0;
         tmp_wrong = 0;
     }
-};
+}
