@@ -176,6 +176,12 @@ unsafe partial class Module {
     return i;
   }
   /// <summary>
+  /// 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
+  /// </summary>
+  static bool IsBlackKey(int note){
+    return (0x54A >> note % 12 & 1) != 0;
+  }
+  /// <summary>
   /// Notes above the root for chord types 0..13, in comboBoxChordType's order.
   /// </summary>
   static readonly int[][] MidiChord_Intervals = {
@@ -208,8 +214,7 @@ unsafe partial class Module {
     *(int*)((nint)e + 4008) = value;
     do {
       value = MidiChord_NextValue(e);
-      // 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
-    } while (value < 48 || value > 71 || !*(bool*)e && (0x54A >> value % 12 & 1) != 0);
+    } while (value < 48 || value > 71 || !*(bool*)e && IsBlackKey(value));
     int[] intervals = MidiChord_Intervals[*(int*)((nint)e + 4008)];
     int i = 0;
     while (i < intervals.Length) {
@@ -478,8 +483,7 @@ unsafe partial class Module {
     int i = 0;
     while (i < 90) {
       int value = *(int*)((nint)e) + rand() % (*(int*)((nint)e + 4) - *(int*)((nint)e) + 1);
-      // 0x54A has bits 1, 3, 6, 8 and 10 set: the black keys' pitch classes.
-      if (*(bool*)((nint)e + 376) || (0x54A >> value % 12 & 1) == 0) {
+      if (*(bool*)((nint)e + 376) || !IsBlackKey(value)) {
         *(int*)((nint)e + 8 + i*4) = value;
         i+=1;
       }
