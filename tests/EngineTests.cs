@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>The rules of Module's engines that the quizzes rest on.</summary>
 public unsafe class EngineTests
 {
-    static readonly int[] BlackKeys = { 1, 3, 6, 8, 10 };
+    public static readonly int[] BlackKeys = { 1, 3, 6, 8, 10 };
 
     [Fact]
     public void AnswersReadBackInTheOrderAddedAfterRewind()

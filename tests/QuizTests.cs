@@ -98,7 +98,7 @@ public class QuizTests
             Assert.Equal(chord, notes.Skip(chord.Length));
             int type = Array.FindIndex(ChordNotes, c => c.SequenceEqual(chord.Select(n => n - chord[0])));
             Assert.Contains(type, new[] { 0, 1, 12 });
-            Assert.DoesNotContain(chord[0] % 12, new[] { 1, 3, 6, 8, 10 });
+            Assert.DoesNotContain(chord[0] % 12, EngineTests.BlackKeys);
             d.Select("comboBoxChordRoot", chord[0] % 12 + 1);
             d.Select("comboBoxChordType", type == 0 ? 2 : 1);
             d.Click("buttonCheck");
